@@ -52,7 +52,7 @@ namespace Welvitor.PdfCreator.Excel
 
         protected override EngineState CreateEngine(string fileName, ref CreatorHandle handle)
         {
-            return (CreatorAccessors.CreateExcel(Identification, fileName, ref handle));
+            return CreatorAccessors.CreateExcel(Identification, fileName, ref handle);
         }
 
         public override EngineState CreateEngine(object excelDocument)
@@ -61,7 +61,7 @@ namespace Welvitor.PdfCreator.Excel
             // written back so the engine handle is kept.
             CreatorHandle handle = Handle;
             EngineState state = CreatorAccessors.CreateExcelFromObject(Identification, excelDocument, ref handle);
-            this.Handle = handle;
+            Handle = handle;
             return state;
         }
 
